@@ -36,8 +36,11 @@ namespace Tests
 			var expected = new List<Point>();
 			for (int x = 0; x < 600; x++)
 				for (int y = 0; y < 400; y++)
-					if (bands.All(b => Math.Sqrt(Math.Pow(b.Item3.X - x, 2) + Math.Pow(b.Item3.Y - y, 2)) >= b.Item1
-						&& Math.Sqrt(Math.Pow(b.Item3.X - x, 2) + Math.Pow(b.Item3.Y - y, 2)) <= b.Item2))
+					if (bands.All(b =>
+					{
+						double distance = Math.Sqrt(Math.Pow(b.Item3.X - x, 2) + Math.Pow(b.Item3.Y - y, 2));
+						return distance >= b.Item1 && distance <= b.Item2;
+					}))
 						expected.Add(new Point(x, y));
 
 			Assert.NotEmpty(expected);
