@@ -1,6 +1,5 @@
 using ConstrainPropagierung;
 using System;
-using System.IO;
 using Xunit;
 
 namespace Tests
@@ -10,20 +9,8 @@ namespace Tests
 		[Fact]
 		public void StartPrintsBothRangesNotValid()
 		{
-			var output = new StringWriter();
-			var oldOut = Console.Out;
-			Console.SetOut(output);
-			try
-			{
-				typeof(Consts).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
-			}
-			finally
-			{
-				Console.SetOut(oldOut);
-			}
-
 			Assert.Equal("x: [-1292 bis -1294] valide: False" + Environment.NewLine
-				+ "y: [-1892 bis -1895] valide: False" + Environment.NewLine, output.ToString());
+				+ "y: [-1892 bis -1895] valide: False" + Environment.NewLine, RobotConsoleTests.Run(typeof(Consts).Assembly));
 		}
 
 		[Fact]
