@@ -9,16 +9,16 @@ namespace Tests
 		[Fact]
 		public void StartPrintsBothRangesNotValid()
 		{
-			Assert.Equal("x: [-1292 bis -1294] valide: False" + Environment.NewLine
-				+ "y: [-1892 bis -1895] valide: False" + Environment.NewLine, RobotConsoleTests.Run(typeof(Consts).Assembly));
+			Assert.Equal("x: [-1297 bis -1299] valide: False" + Environment.NewLine
+				+ "y: [-1897 bis -1900] valide: False" + Environment.NewLine, RobotConsoleTests.Run(typeof(Consts).Assembly));
 		}
 
 		[Fact]
 		public void PropagateKeepsAPointThatMatchesAllThreeFlags()
 		{
 			var consts = new Consts();
-			// The centre lies about 2371.7 from each flag.
-			double angle = Math.Atan(Math.Sqrt(1350.0 * 1350.0 + 1950.0 * 1950.0) / consts.CamHeight);
+			// The centre lies about 2371.7 from each flag; the bearing angles are in degrees.
+			double angle = Math.Atan(Math.Sqrt(1350.0 * 1350.0 + 1950.0 * 1950.0) / consts.CamHeight) * 180 / Math.PI;
 			consts.BearingAngleF1 = angle;
 			consts.BearingAngleF2 = angle;
 			consts.BearingAngleF3 = angle;

@@ -24,11 +24,13 @@ namespace Tests
 			return (T)Owner.Controls.Find(Name, true).Single();
 		}
 
-		private static void Calculate(MainForm Form)
+		private static void Calculate(MainForm Form, Action WhileRunning = null)
 		{
 			var info = Find<Label>(Form, "lblInfo");
 			Find<Button>(Form, "btnCalculate").PerformClick();
 			Assert.Equal("Berechne ...", info.Text);
+			if (WhileRunning != null)
+				WhileRunning();
 			var until = DateTime.Now.AddSeconds(60);
 			while (info.Text != "" && DateTime.Now < until)
 			{
@@ -56,7 +58,15 @@ namespace Tests
 		{
 			using (var form = Open())
 			{
-				Calculate(form);
+				var list = Find<ListBox>(form, "listConstraints");
+				// Rebuilding or removing a constraint while the work runs must not change what it uses.
+				Calculate(form, () =>
+				{
+					Find<Button>(form, "btnConstruct1").PerformClick();
+					list.SelectedIndex = 2;
+					Find<Button>(form, "btnRemoveConstraint").PerformClick();
+				});
+				Assert.Equal(3, list.Items.Count);
 				Assert.Equal(RobotCoreTests.Solve(0.1f), Find<FieldControl>(form, "soccerFieldControl").MarkedPoints);
 			}
 		}

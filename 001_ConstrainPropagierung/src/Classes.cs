@@ -40,28 +40,28 @@ namespace ConstrainPropagierung
 		public int RealFlagHeight = 400; 
 
 		/// <summary>
-		/// Horizontal distance to the flag is the tangent of the angle times CamHeight; Abs keeps a
+		/// Horizontal distance to the flag is the tangent of the angle (in degrees) times CamHeight; Abs keeps a
 		/// negative angle such as F1's from giving a negative distance.
 		/// </summary>
 		public double DistanceToF1() 
 		{
-			return Math.Abs(Math.Tan(BearingAngleF1) * CamHeight);
+			return Math.Abs(Math.Tan(BearingAngleF1 * Math.PI / 180) * CamHeight);
 		}
 
 		public double DistanceToF2()
 		{
-			return Math.Abs(Math.Tan(BearingAngleF2) * CamHeight);
+			return Math.Abs(Math.Tan(BearingAngleF2 * Math.PI / 180) * CamHeight);
 		}
 
 		public double DistanceToF3()
 		{
-			return Math.Abs(Math.Tan(BearingAngleF3) * CamHeight);
+			return Math.Abs(Math.Tan(BearingAngleF3 * Math.PI / 180) * CamHeight);
 		}
 
 		// Die Mittellinie entspricht ungefähr 68 Grad
 		public double SpaceToMiddleline() 
 		{
-			return Math.Abs(Math.Tan(68)*CamHeight);
+			return Math.Abs(Math.Tan(68 * Math.PI / 180)*CamHeight);
 		}
 	}
 

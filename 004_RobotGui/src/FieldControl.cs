@@ -53,9 +53,11 @@ namespace Robot.Gui
             // scaled by minScale and 0.9 like the field itself.
             g.TranslateTransform(_margin, _margin);
 
-            using (var p = new Pen(new SolidBrush(Color.Black), 1f))
+            using (var p = new Pen(Color.Black, 1f))
+            using (var font = new Font("Arial", 8f))
+            using (var format = new StringFormat())
             {
-                g.FillRectangle(new SolidBrush(Color.LightGreen), new Rectangle(0, 0, _soccerField.Width, _soccerField.Height));
+                g.FillRectangle(Brushes.LightGreen, new Rectangle(0, 0, _soccerField.Width, _soccerField.Height));
 
                 var r = new Rectangle(_soccerField.Origin.X - 1, _soccerField.Origin.Y - 1, 2, 2);
                 // Circle radius is 1 plus 5% of field height around the origin, drawn in field
@@ -65,7 +67,6 @@ namespace Robot.Gui
                 g.DrawLine(p, _soccerField.Origin.X, 0, _soccerField.Origin.X, _soccerField.Height);
                 g.DrawRectangle(p, 0, 0, _soccerField.Width, _soccerField.Height);
 
-                var format = new StringFormat();
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
 
@@ -73,25 +74,25 @@ namespace Robot.Gui
                 // Marker circles are 1% of field height around each marker position.
                 m1.Inflate(Convert.ToInt32(_soccerField.Height * 0.01f), Convert.ToInt32(_soccerField.Height * 0.01f));
                 g.DrawEllipse(p, m1);
-                g.DrawString("1", new Font("Arial", 8f), new SolidBrush(Color.Blue), _soccerField.Marker1, format);
+                g.DrawString("1", font, Brushes.Blue, _soccerField.Marker1, format);
 
                 var m2 = new Rectangle(_soccerField.Marker2, new Size(1, 1));
                 m2.Inflate(Convert.ToInt32(_soccerField.Height * 0.01f), Convert.ToInt32(_soccerField.Height * 0.01f));
                 g.DrawEllipse(p, m2);
-                g.DrawString("2", new Font("Arial", 8f), new SolidBrush(Color.Blue), _soccerField.Marker2, format);
+                g.DrawString("2", font, Brushes.Blue, _soccerField.Marker2, format);
 
                 var m3 = new Rectangle(_soccerField.Marker3, new Size(1, 1));
                 m3.Inflate(Convert.ToInt32(_soccerField.Height * 0.01f), Convert.ToInt32(_soccerField.Height * 0.01f));
                 g.DrawEllipse(p, m3);
-                g.DrawString("4", new Font("Arial", 8f), new SolidBrush(Color.Blue), _soccerField.Marker3, format);
+                g.DrawString("4", font, Brushes.Blue, _soccerField.Marker3, format);
 
                 var m4 = new Rectangle(_soccerField.Marker4, new Size(1, 1));
                 m4.Inflate(Convert.ToInt32(_soccerField.Height * 0.01f), Convert.ToInt32(_soccerField.Height * 0.01f));
                 g.DrawEllipse(p, m4);
-                g.DrawString("3", new Font("Arial", 8f), new SolidBrush(Color.Blue), _soccerField.Marker4, format);
+                g.DrawString("3", font, Brushes.Blue, _soccerField.Marker4, format);
             }
 
-            using (var p = new Pen(new SolidBrush(Color.Red), 1f))
+            using (var p = new Pen(Color.Red, 1f))
             {
                 foreach (var point in _markedPoints)
                 {

@@ -2,6 +2,7 @@ using Robot.Core;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Robot.Gui
@@ -31,27 +32,29 @@ namespace Robot.Gui
         private void btnCalculate_Click(object sender, EventArgs e)
         {
             lblInfo.Text = "Berechne ...";
+            // The buttons that replace or change the domain and the constraints stay off while the
+            // background work uses them.
+            btnCalculate.Enabled = btnConstruct1.Enabled = btnRemoveConstraint.Enabled = false;
             var backgroundWorker = new BackgroundWorker();
 
             backgroundWorker.DoWork += (sender1, e1) =>
             {
 
                 // The solver narrows the domain first; the marked points are then rebuilt from the
-                // positions that remain.
+                // positions that remain, in a new list, as the field control may be painting the old one.
                 CSPAlgorithm.Calculate(_locationDomain, _constraints);
-                soccerFieldControl.MarkedPoints.Clear();
-                foreach (var point in _locationDomain.EnumPossiblePositions())
-                {
-                    soccerFieldControl.MarkedPoints.Add(point);
-                }
+                e1.Result = new List<Point>(_locationDomain.EnumPossiblePositions());
             };
 
             backgroundWorker.RunWorkerCompleted += (sender1, e1) =>
             {
-                // This runs after the work finishes, so the repaint shows the complete point list.
+                // This runs on the window's thread after the work finishes, so the repaint shows the
+                // complete point list; a failed calculation keeps the old points and shows its error.
+                if (e1.Error == null)
+                    soccerFieldControl.MarkedPoints = (List<Point>)e1.Result;
                 soccerFieldControl.Invalidate();
-                
-                lblInfo.Text = "";
+                btnCalculate.Enabled = btnConstruct1.Enabled = btnRemoveConstraint.Enabled = true;
+                lblInfo.Text = e1.Error == null ? "" : e1.Error.Message;
             };
             backgroundWorker.RunWorkerAsync();
 
