@@ -20,8 +20,7 @@ namespace ConstrainPropagierung
 		protected void limitx(Constrain456 AConstrainFunction)
 		{
 			bool lResult = false;
-			double lYAsStartPoint = 0;
-			lYAsStartPoint = y.LeftEnd;
+			double lYAsStartPoint = y.LeftEnd;
 			// Each loop ends on success, or once the moving end reaches the opposite end, so a
 			// constraint that nothing satisfies still terminates.
 			do 
@@ -69,8 +68,7 @@ namespace ConstrainPropagierung
 		protected void limity(Constrain456 AConstrainFunction)
 		{
 			bool lResult = false;
-			double lXAsStartPoint = 0;
-			lXAsStartPoint = x.LeftEnd;
+			double lXAsStartPoint = x.LeftEnd;
 			do 
 			{
 				lResult = AConstrainFunction(lXAsStartPoint, y.LeftEnd);

@@ -42,8 +42,8 @@ namespace Robot.Gui
             // A single uniform scale, the smaller of the two ratios, keeps the field's aspect
             // ratio. For example, an 800x369 control and a 900x600 field give 0.89 and 0.615, so
             // 0.615 is used.
-            var scaleX = (float) Width / (float) _soccerField.Width;
-            var scaleY = (float) Height / (float) _soccerField.Height;
+            var scaleX = (float) Width / _soccerField.Width;
+            var scaleY = (float) Height / _soccerField.Height;
 
             var minScale = Math.Min(scaleX, scaleY);
 

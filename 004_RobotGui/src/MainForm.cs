@@ -74,7 +74,7 @@ namespace Robot.Gui
         {
             // The slider range 10 to 100 maps to 0.1 to 1.0. It takes effect only on the next
             // scenario build.
-            _resolution = (float)trackBar1.Value / 100f;
+            _resolution = trackBar1.Value / 100f;
             lblResolutionValue.Text = _resolution.ToString();
         }
 
