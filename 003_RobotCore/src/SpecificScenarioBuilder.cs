@@ -31,9 +31,9 @@ namespace Robot.Core
 			Constraints = new List<DistanceConstraint>();
 			// Each reading keeps the cells whose distance to a marker lies in [min, max]. At
 			// resolution 0.1, that is about 199 to 218 cells from (165, 5).
-			Constraints.Add(new DistanceConstraint(1986.2F * _resolution, 2176.58F * _resolution, new Point(Convert.ToInt32(1650.0F * _resolution), Convert.ToInt32(50.0F * _resolution)), "Blick ach vorn (Flagge1)"));
-			Constraints.Add(new DistanceConstraint(2302.67F * _resolution, 2561.819F * _resolution, new Point(Convert.ToInt32(1650.0F * _resolution), Convert.ToInt32(3950.0F * _resolution)), "Blick nach links (flagge2)"));
-			Constraints.Add(new DistanceConstraint(2302.67F * _resolution, 2561.819F * _resolution, new Point(Convert.ToInt32(4350.0F * _resolution), Convert.ToInt32(50.0F * _resolution)), "Blick nach rechts (flagge4)"));
+			Constraints.Add(new DistanceConstraint(1986.2F * _resolution, 2176.58F * _resolution, SoccerField.Marker1, "Blick ach vorn (Flagge1)"));
+			Constraints.Add(new DistanceConstraint(2302.67F * _resolution, 2561.819F * _resolution, SoccerField.Marker2, "Blick nach links (flagge2)"));
+			Constraints.Add(new DistanceConstraint(2302.67F * _resolution, 2561.819F * _resolution, SoccerField.Marker3, "Blick nach rechts (flagge4)"));
 		}
 	}
 }
